@@ -1,0 +1,31 @@
+using System.Collections;
+using UnityEngine;
+using UnityScript.Lang;
+
+[System.Serializable]
+public class czykameraup : MonoBehaviour
+{
+    public UnityEngine.GameObject kameradogory;
+
+    public System.Boolean IsWaiting;
+
+    public virtual void OnTriggerEnter(Collider other)
+    {
+        if (other.gameObject.tag == "schody") kameradogory.GetComponent<Animation>().Play("kamerawgore_start");
+    }
+
+    /// <summary>
+    /// Unity runs this as a coroutine, and IsWaiting blocks further stop animations for 2 s after
+    /// one plays.
+    /// </summary>
+    public virtual IEnumerator OnTriggerExit(Collider other)
+    {
+        if (other.gameObject.tag == "schody" && !IsWaiting)
+        {
+            IsWaiting = true;
+            kameradogory.GetComponent<Animation>().Play("kamerawgore_stop");
+            yield return new UnityEngine.WaitForSeconds(2);
+            IsWaiting = false;
+        }
+    }
+}
