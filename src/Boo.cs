@@ -140,7 +140,7 @@ public class s_lewo : UnityEngine.MonoBehaviour {
             for (; i < UnityEngine.Input.touchCount; ++i) {
                 UnityEngine.Touch touch = UnityEngine.Input.GetTouch(i);
                 if (touch.phase == UnityEngine.TouchPhase.Began && ((UnityEngine.GUIElement) this.gameObject.GetComponent(typeof(UnityEngine.GUITexture))).HitTest(touch.position)) {
-                    ((control) this.kontrole.GetComponent(typeof(control))).dawejlewo();
+                    ((control) this.kontrole.GetComponent(typeof(control))).MoveLeft();
                 }
             }
         }
@@ -623,8 +623,8 @@ public class wykrywaczkamery_dolny : UnityEngine.MonoBehaviour {
     public wykrywaczkamery_dolny() {
     }
     public virtual System.Collections.IEnumerator OnTriggerEnter(UnityEngine.Collider other) {
-        // No shake after a hit (biegnie.uderzyl), and only "grunt" or "schody" colliders count.
-        if (((string) other.gameObject.tag) == "grunt" || ((string) other.gameObject.tag) == "schody") if (!biegnie.uderzyl) {
+        // No shake after a hit (biegnie.HasCollided), and only "grunt" or "schody" colliders count.
+        if (((string) other.gameObject.tag) == "grunt" || ((string) other.gameObject.tag) == "schody") if (!biegnie.HasCollided) {
             // Above 38.5 gives a strong shake, below 25 a light one, and strictly between 28 and
             // 32 a medium one. Heights from 25 to 28 and from 32 to 38.5 give nothing.
             if (this.gracz.transform.position.y > 38.5f && !wykrywaczkamery.luka) {
@@ -668,7 +668,7 @@ public class wykrywaczkamery_gorny : UnityEngine.MonoBehaviour {
     public wykrywaczkamery_gorny() {
     }
     public virtual System.Collections.IEnumerator OnTriggerEnter(UnityEngine.Collider other) {
-        if (((string) other.gameObject.tag) == "grunt" || ((string) other.gameObject.tag) == "schody") if (!biegnie.uderzyl) if (!(this.gracz.transform.position.y <= 38.5f) && !wykrywaczkamery.luka) {
+        if (((string) other.gameObject.tag) == "grunt" || ((string) other.gameObject.tag) == "schody") if (!biegnie.HasCollided) if (!(this.gracz.transform.position.y <= 38.5f) && !wykrywaczkamery.luka) {
             this.glowa.SetTrigger("k_kamera_lekko");
             wykrywaczkamery.luka = true;
             yield return new UnityEngine.WaitForSeconds(2.5f);
@@ -689,7 +689,7 @@ public class wykrywaczkamery_sredni : UnityEngine.MonoBehaviour {
     public wykrywaczkamery_sredni() {
     }
     public virtual System.Collections.IEnumerator OnTriggerEnter(UnityEngine.Collider other) {
-        if (((string) other.gameObject.tag) == "grunt" || ((string) other.gameObject.tag) == "schody") if (!biegnie.uderzyl) {
+        if (((string) other.gameObject.tag) == "grunt" || ((string) other.gameObject.tag) == "schody") if (!biegnie.HasCollided) {
             if (this.gracz.transform.position.y > 38.5f && !wykrywaczkamery.luka) {
                 this.glowa.SetTrigger("k_kamera_srednio");
                 UnityEngine.Debug.Log(((object) "k_kamera_srednio"));

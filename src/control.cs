@@ -64,6 +64,9 @@ public class control : MonoBehaviour
     [System.NonSerialized]
     public static bool wysokiskok;
 
+    [System.NonSerialized]
+    public static int ilejestchowanych;
+
     public virtual void Start()
     {
         slizga = false;

@@ -24,7 +24,7 @@ speedkam = biegnie.speed / 5;
  public void OnTriggerEnter (Collider other)
 {
 var a = true;
-	if (biegnie.uderzyl == false)
+	if (biegnie.HasCollided == false)
   
 	if(other.gameObject.tag == "grunt" || other.gameObject.tag == "schody")
 	{
@@ -54,8 +54,8 @@ var a = true;
 		StartCoroutine(wiej());
 		
 		
-		// czymurek picks the vault trigger over the plain jump when leaving the ground.
-		if (game_czyfrontflip.czymurek == false)
+		// IsAtWall picks the vault trigger over the plain jump when leaving the ground.
+		if (game_czyfrontflip.IsAtWall == false)
 		koles.GetComponent<Animator>().SetTrigger("k_skok");
 		else
 		koles.GetComponent<Animator>().SetTrigger("przelot_kangura");

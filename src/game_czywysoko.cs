@@ -105,9 +105,9 @@ public class game_czywysoko : MonoBehaviour
      }
 public IEnumerator kamerastopskok() {
  var a = true;
-   			// When czykameraskokczekaj is set, the stop animation waits half a second before it
+   			// When IsWaitingJumpCamera is set, the stop animation waits half a second before it
    			// plays.
-   			if (control.czykameraskokczekaj == a)
+   			if (control.IsWaitingJumpCamera == a)
    			yield return new WaitForSeconds(0.5f);
    			
    			kameramegaskok.GetComponent<Animation>().Play("kameraskok_stop");

@@ -57,7 +57,7 @@ public class joy_kamera : MonoBehaviour {
 		
 		// Position is still clamped below even when movement is blocked, so the stick never leaves
 		// its box.
-		if(!biegnie.uderzyl && !stop && !stop2 && !pauza)
+		if(!biegnie.HasCollided && !stop && !stop2 && !pauza)
 			transform.position += delta;
 		position = transform.position;
 		position.x =Mathf.Clamp(position.x, minX, maxX);
@@ -69,7 +69,7 @@ public class joy_kamera : MonoBehaviour {
 		lastMousePosition = GetClampedMousePosition ();
 		// Normalised offset runs from -0.5 to 0.5 within the box; phone needs 0.4 (near the edge),
 		// tablet only 0.15.
-		if(!biegnie.uderzyl && !stop && !stop2)
+		if(!biegnie.HasCollided && !stop && !stop2)
 		if(joy_pole.tablet == false){
 		
 		// Y is negated, so dragging up gives a negative value and triggers a jump.
@@ -98,7 +98,7 @@ public class joy_kamera : MonoBehaviour {
 			if(stop == false){
 				stop = true;
 				cos = (control) joypole.GetComponent(typeof(control));
-				cos.dawejlewo();
+				cos.MoveLeft();
 			}
 		}
 			
@@ -135,7 +135,7 @@ public class joy_kamera : MonoBehaviour {
 				if(stop == false){
 					stop = true;
 					cos = (control) joypole.GetComponent(typeof(control));
-					cos.dawejlewo();
+					cos.MoveLeft();
 				}
 			}
 				

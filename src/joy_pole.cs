@@ -55,7 +55,7 @@ public class joy_pole : MonoBehaviour {
 	/// </summary>
 	public void poka (){
 		// After a crash a new touch neither re-arms input nor shows the stick.
-		if(biegnie.uderzyl == false){
+		if(biegnie.HasCollided == false){
 		joy_kamera.stop = false;
 		joy_kamera.stop2 = false;
 		

@@ -175,7 +175,7 @@ public class kasa : MonoBehaviour {
 		// 0.1 every 0.1 s.
 		while(jetczas > 0){
 			yield return new WaitForSeconds(0.1f);
-			if(fly.guzik == gdd && biegnie.uderzyl == false){
+			if(fly.IsPressed == gdd && biegnie.HasCollided == false){
 				jetczas = jetczas - 0.1f;
 				// Above height 60 thrust shrinks by 2 per unit, e.g. at y=80 it is 200-160=40,
 				// reaching zero at 100.
@@ -190,7 +190,7 @@ public class kasa : MonoBehaviour {
 		jetpack = false;
 		joyfly.GetComponent<Animation>().Play("joyfly_schowaj");
 		// Resets the button and its icons so the next jetpack starts released.
-		fly.guzik = false;
+		fly.IsPressed = false;
 		joyfly1.SetActive(true);
 		joyfly2.SetActive(false);
 		

@@ -16,7 +16,7 @@ public class liczpkt : MonoBehaviour {
 	
 	public IEnumerator  licz (){
 		// Stops updating after a crash, freezing the shown value.
-		while(biegnie.uderzyl == false){
+		while(biegnie.HasCollided == false){
 			yield return new WaitForSeconds(0.2f);
 			// Distance is half the z position, truncated: z=101 shows 50.
 			dystans = (int) (gracz.transform.position.z / 2);
