@@ -138,7 +138,7 @@ public class Host
 		{
 			if (!Command(words)) return;
 		}
-		catch (Exception e) when (e is FormatException || e is IndexOutOfRangeException)
+		catch (Exception e) when (e is FormatException || e is IndexOutOfRangeException || e is ArgumentException)
 		{
 			Engine.Print("cannot read: " + line);
 		}

@@ -25,7 +25,6 @@ namespace UnityEngine
     {
         None = 0,
         FreezePositionX = 2,
-        FreezePositionY = 4,
         FreezePositionZ = 8,
         FreezeRotation = 112,
     }
@@ -45,7 +44,7 @@ namespace UnityEngine
         {
             Vector3 position = transform.position;
             if ((constraints & RigidbodyConstraints.FreezePositionX) == 0) position.x += velocity.x * Engine.frameTime;
-            if ((constraints & RigidbodyConstraints.FreezePositionY) == 0) position.y += velocity.y * Engine.frameTime;
+            position.y += velocity.y * Engine.frameTime;
             if ((constraints & RigidbodyConstraints.FreezePositionZ) == 0) position.z += velocity.z * Engine.frameTime;
             transform.position = position;
         }
