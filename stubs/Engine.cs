@@ -160,6 +160,7 @@ namespace UnityEngine
         internal static readonly List<Object> destroyed = new List<Object>();
         internal static readonly List<Coroutine> coroutines = new List<Coroutine>();
         internal static double time;
+        static double physicsTime;
         internal static int frame;
         internal static int? levelToLoad;
 
@@ -252,8 +253,10 @@ namespace UnityEngine
             frame++;
             time += frameTime * Time.timeScale;
             StartPending();
-            if (Time.timeScale > 0)
+            // FixedUpdate and a physics step once for each whole 0.02 s of scaled time, as Unity's fixed time step
+            while (time - physicsTime > frameTime - 1e-6)
             {
+                physicsTime += frameTime;
                 Broadcast("FixedUpdate");
                 foreach (Rigidbody body in objects.Where(o => o.activeInHierarchy).SelectMany(o => o.components.OfType<Rigidbody>()).ToList())
                     body.Step();

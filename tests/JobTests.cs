@@ -257,10 +257,13 @@ public class JobTests
 		Assert.Contains("black shown", output);
 		Assert.Contains("left3 text 1 left", output);
 		Assert.Equal(0, Time.timeScale);
-		output = Game.More("click pauza_resume; wait 1.5");
+		float paused = Engine.Find("ziom").transform.position.z;
+		output = Game.More("click pauza_resume; wait 1.44");
 		Assert.Contains("odliczanie text 3", output);
 		Assert.Contains("odliczanie text 1", output);
-		Assert.Contains("black hidden", output);
+		Assert.InRange(Engine.Find("ziom").transform.position.z - paused, 0, 0.1f);
+		Assert.Contains("black hidden", Game.More("wait 1"));
+		Assert.InRange(Engine.Find("ziom").transform.position.z - paused, 4.5f, 5.5f);
 		Assert.Equal(1, Time.timeScale);
 		Assert.False(Engine.Find("ziom").GetComponent<AudioSource>().mute);
 		output = Game.More("enter ziom kasa; click pauza_pokaz; wait 0.2; click pauza_menu; wait 0.6");
