@@ -95,12 +95,12 @@ public class control : MonoBehaviour
     }
 
     /// <summary>
-    /// Ten steps of 0.2 move 2 units left. Step is a field that every move routine resets when it
-    /// starts.
+    /// Ten steps of 0.2 move 2 units left. Each routine counts its own steps, so a move started
+    /// while another still runs does not cut it short or stretch it.
     /// </summary>
     public virtual IEnumerator MoveLeftRoutine()
     {
-        Step = 1;
+        byte Step = 1;
         while (Step < 11)
         {
             Vector3 position = ziom.transform.localPosition;
@@ -116,7 +116,7 @@ public class control : MonoBehaviour
     /// </summary>
     public virtual IEnumerator BounceLeftRoutine()
     {
-        Step = 1;
+        byte Step = 1;
         while (Step < 3)
         {
             Vector3 position = ziom.transform.localPosition;
@@ -160,7 +160,7 @@ public class control : MonoBehaviour
     /// </summary>
     public virtual IEnumerator dawejprawo2()
     {
-        Step = 1;
+        byte Step = 1;
         while (Step < 11)
         {
             Vector3 position = ziom.transform.localPosition;
@@ -176,7 +176,7 @@ public class control : MonoBehaviour
     /// </summary>
     public virtual IEnumerator BounceRightRoutine()
     {
-        Step = 1;
+        byte Step = 1;
         while (Step < 3)
         {
             Vector3 position = ziom.transform.localPosition;

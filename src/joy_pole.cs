@@ -20,8 +20,10 @@ public class joy_pole : MonoBehaviour {
 			tablet = true;
 		else
 			tablet = false;
-		// Clears a pause left over from the previous scene, since statics survive a level load.
+		// Clears a pause left over from the previous scene, since statics survive a level load, and
+		// disarms the stick until a touch in this scene places it and its box.
 		joy_kamera.pauza = false;
+		joy_kamera.stop = true;
 	}
 	
 	// Update is called once per frame

@@ -28,11 +28,11 @@ public class pauza_pokaz : MonoBehaviour {
 		wykrywaczzderze.GetComponent<game_czyzderzenie>().upmisje();
 
 		 ustawreszty();
-		// ustawreszty only writes labels for unfinished missions, so a finished label keeps its
-		// text and gains another " left" on each pass.
-		left1.GetComponent<GUIText>().text = left1.GetComponent<GUIText>().text + " left";
-		left2.GetComponent<GUIText>().text = left2.GetComponent<GUIText>().text + " left";
-		left3.GetComponent<GUIText>().text = left3.GetComponent<GUIText>().text + " left";
+		// ustawreszty only writes labels for unfinished missions, so a finished or unused slot's
+		// label is emptied instead of gaining another " left" on each pass.
+		left1.GetComponent<GUIText>().text = gmisje.done1 ? "" : left1.GetComponent<GUIText>().text + " left";
+		left2.GetComponent<GUIText>().text = gmisje.done2 ? "" : left2.GetComponent<GUIText>().text + " left";
+		left3.GetComponent<GUIText>().text = gmisje.done3 ? "" : left3.GetComponent<GUIText>().text + " left";
 
 
 		// Still running on scaled time here, so this short wait passes before the freeze; the
@@ -40,9 +40,9 @@ public class pauza_pokaz : MonoBehaviour {
 		yield return new WaitForSeconds    (0.17f);
 
 		ustawreszty();
-		left1.GetComponent<GUIText>().text = left1.GetComponent<GUIText>().text + " left";
-		left2.GetComponent<GUIText>().text = left2.GetComponent<GUIText>().text + " left";
-		left3.GetComponent<GUIText>().text = left3.GetComponent<GUIText>().text + " left";
+		left1.GetComponent<GUIText>().text = gmisje.done1 ? "" : left1.GetComponent<GUIText>().text + " left";
+		left2.GetComponent<GUIText>().text = gmisje.done2 ? "" : left2.GetComponent<GUIText>().text + " left";
+		left3.GetComponent<GUIText>().text = gmisje.done3 ? "" : left3.GetComponent<GUIText>().text + " left";
 
 		// Set last because any scaled WaitForSeconds after this point would never finish.
 		Time.timeScale = 0;

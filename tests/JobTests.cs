@@ -165,6 +165,8 @@ public class JobTests
 		Assert.Equal(-2, Engine.Find("ziom").transform.position.x, 3);
 		Game.More("lift; touch 150 50; wait 0.2");
 		Assert.Equal(0, Engine.Find("ziom").transform.position.x, 3);
+		Game.More("lift; touch 50 50; lift; touch 50 50; lift; wait 0.3");
+		Assert.Equal(-4, Engine.Find("ziom").transform.position.x, 3);
 		output = Game.More("lift; enter game_czyslizg rury; touch 250 50");
 		Assert.Contains("koles animator trigger k_slizg", output);
 		Assert.False(Engine.Find("zderzenie").GetComponent<Collider>().enabled);
@@ -181,6 +183,9 @@ public class JobTests
 		Assert.Contains("joystik hidden", output);
 		Assert.Contains("joystik shown", output);
 		Assert.Contains("kamerabok animation kamera_wlewo played", output);
+		output = Game.More("lift; touch 600 240; drag 620 240; enter wykrywaczzderze przeszkoda; click koniec_restart; wait 0.9");
+		Assert.Contains("level 1 loaded", output);
+		Assert.DoesNotContain("kontrole", output);
 	}
 
 	[Fact]
