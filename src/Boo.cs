@@ -601,12 +601,9 @@ public class wykrywaczkamery : UnityEngine.MonoBehaviour {
     }
     public virtual void Update() {
         // Example: a runner at z=100 puts this object at z=113. X and Y are left as they are.
-        float noweZ = (this.ziom.transform.position.z + 13);
         UnityEngine.Vector3 pozycja = this.gameObject.transform.position;
-        float z;
-        pozycja.z = (z = noweZ);
-        UnityEngine.Vector3 nowaPozycja;
-        this.gameObject.transform.position = (nowaPozycja = pozycja);
+        pozycja.z = this.ziom.transform.position.z + 13;
+        this.gameObject.transform.position = pozycja;
     }
     public virtual void Main() {
     }

@@ -23,7 +23,6 @@ speedkam = biegnie.speed / 5;
 
  public void OnTriggerEnter (Collider other)
 {
-var a = true;
 	if (biegnie.HasCollided == false)
   
 	if(other.gameObject.tag == "grunt" || other.gameObject.tag == "schody")
@@ -34,7 +33,7 @@ var a = true;
 		
 		// Landing refills the jump count to 2 only when dublejump is set; otherwise skokow is left
 		// as it was.
-		if(kasa.dublejump == a)
+		if(kasa.dublejump)
 		skokow = 2;
 		
 		
@@ -79,10 +78,9 @@ public IEnumerator wiej()
 
 public IEnumerator niewiej()
 {
-var a = true;
 	// Fades out four times faster than wiej fades in and stops at 0.03, not 0, so a faint wind can
 	// remain.
-	while (!(wieje.GetComponent<AudioSource>().volume <=0.03f) && czygrunt == a)
+	while (!(wieje.GetComponent<AudioSource>().volume <=0.03f) && czygrunt)
 	{
 	wieje.GetComponent<AudioSource>().volume = wieje.GetComponent<AudioSource>().volume - 0.02f;
 	yield return new WaitForSeconds(0.01f);

@@ -13,12 +13,11 @@ public class game_czywysoko : MonoBehaviour
 
 	 public void  OnTriggerEnter ( Collider other   )
     {
-      var a = true;
       if(other.gameObject.tag == "grunt" || other.gameObject.tag == "schody")
       
       {
        
-       if (control.wysokiskok == a)
+       if (control.wysokiskok)
        {
        control.wysokiskok = false;
 	   
@@ -104,10 +103,9 @@ public class game_czywysoko : MonoBehaviour
       
      }
 public IEnumerator kamerastopskok() {
- var a = true;
    			// When IsWaitingJumpCamera is set, the stop animation waits half a second before it
    			// plays.
-   			if (control.IsWaitingJumpCamera == a)
+   			if (control.IsWaitingJumpCamera)
    			yield return new WaitForSeconds(0.5f);
    			
    			kameramegaskok.GetComponent<Animation>().Play("kameraskok_stop");

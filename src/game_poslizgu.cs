@@ -16,11 +16,9 @@ public class game_poslizgu : MonoBehaviour {
 	}
 
 	void  OnTriggerExit ( Collider other   ){
-	var aktywne = true;
-	
 		// Exit only stands the player up if a slide is still in progress; leaving the zone after
 		// the slide already ended leaves niewstawaj true.
-		if (other.gameObject.tag == "rury" && control.slizga == aktywne) {
+		if (other.gameObject.tag == "rury" && control.slizga) {
 			koles.GetComponent<Animator>().SetTrigger("k_slizg_up");
 			control.slizga = false;
 			niewstawaj = false;

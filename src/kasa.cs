@@ -70,12 +70,10 @@ public class kasa : MonoBehaviour {
 	}
 	
 	public void OnTriggerEnter (Collider other) {
-		bool qps = true;
-		
 		if(other.gameObject.tag == "kasa")
 		{
 			// Double cash doubles both coin (1 to 2) and star (50 to 100) value.
-			if(megajump == qps)
+			if(megajump)
 			gh +=2;
 			else
 			gh ++;
@@ -86,7 +84,7 @@ public class kasa : MonoBehaviour {
 		
 		if(other.gameObject.tag == "star")
 		{
-			if(megajump == qps)
+			if(megajump)
 			gh +=100;
 			else
 			gh +=50;
@@ -163,8 +161,6 @@ public class kasa : MonoBehaviour {
 	}
 	
 	public IEnumerator  jetpackgo (){
-		bool gdd = true;
-		
 		jetpack = true;
 		jetinfocz.GetComponent<GUIText>().text = jetczas.ToString();
 		jetinfo.GetComponent<Animation>().Play("jetczas_poka");
@@ -175,7 +171,7 @@ public class kasa : MonoBehaviour {
 		// 0.1 every 0.1 s.
 		while(jetczas > 0){
 			yield return new WaitForSeconds(0.1f);
-			if(fly.IsPressed == gdd && biegnie.HasCollided == false){
+			if(fly.IsPressed && biegnie.HasCollided == false){
 				jetczas = jetczas - 0.1f;
 				// Above height 60 thrust shrinks by 2 per unit, e.g. at y=80 it is 200-160=40,
 				// reaching zero at 100.

@@ -16,9 +16,7 @@ public class kasowaniedomu : MonoBehaviour {
 	/// Every 2 s removes this object once it is over 50 units behind the player on z.
 	/// </summary>
 	public IEnumerator  wykryj (){
-		bool asd = true;
-		
-		while(wykrywac == asd){
+		while(wykrywac){
 		yield return new WaitForSeconds(2);
 		if(gameObject.transform.position.z + 50 < ziom.transform.position.z)
 		Destroy(gameObject);

@@ -12,21 +12,19 @@ public class menu_back : MonoBehaviour {
 	public GameObject creditstext;
 	
 	public IEnumerator  OnMouseDown (){
-		byte qwe = gdzie;
-		
-		if(qwe == 1){
+		if(gdzie == 1){
 			kamerabaza.GetComponent<Animation>().Play("kamera_misje_back");
 			kamera.GetComponent<Animation>().Play("kamera_talerz");
 				przyciski.GetComponent<Animation>().Play("menu_przyciski_pokaz");
-		}else if(qwe == 2){
+		}else if(gdzie == 2){
 			kamerabaza.GetComponent<Animation>().Play("kamera_shop_back");
 			kamera.GetComponent<Animation>().Play("kamera_talerz");
 				przyciski.GetComponent<Animation>().Play("menu_przyciski_pokaz");
-		}else if(qwe == 3){
+		}else if(gdzie == 3){
 			kamerabaza.GetComponent<Animation>().Play("kamera_scores_back");
 			kamera.GetComponent<Animation>().Play("kamera_talerz");
 				przyciski.GetComponent<Animation>().Play("menu_przyciski_pokaz");
-		}else if(qwe == 4){
+		}else if(gdzie == 4){
 			kamerabaza.GetComponent<Animation>().Play("kamera_credits_back");
 			kamera.GetComponent<Animation>().Play("kamera_talerz");
 				przyciski.GetComponent<Animation>().Play("menu_przyciski_pokaz");
@@ -34,7 +32,7 @@ public class menu_back : MonoBehaviour {
 				// than vanishing first.
 				yield return new WaitForSeconds(1);
 				creditstext.SetActive(false);
-		}else if(qwe == 5){
+		}else if(gdzie == 5){
 			kamerabaza.GetComponent<Animation>().Play("kamera_opcje_back");
 			kamera.GetComponent<Animation>().Play("kamera_talerz");
 				przyciski.GetComponent<Animation>().Play("menu_przyciski_pokaz");

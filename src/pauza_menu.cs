@@ -40,12 +40,10 @@ public class pauza_menu : MonoBehaviour {
 
 	public void czyrekord()
 	{
-		bool tru = true;
-
-		if (gmisje.staryrecpktzal == tru)
+		if (gmisje.staryrecpktzal)
 		PlayerPrefs.SetInt("recpoints", ((liczpkt.dystans + kasa.gh) * gra_mnoznik.ile));
 
-		if (gmisje.staryrecdistzal == tru)
+		if (gmisje.staryrecdistzal)
 		PlayerPrefs.SetInt("recdistance",liczpkt.dystans);
 		
 		// Adds this run to the lifetime distance total on every exit, record or not.
@@ -55,9 +53,8 @@ public class pauza_menu : MonoBehaviour {
 
 	public void czyallmisjons()
 	{
-		bool tru = true;
 		// The zwiekszono check keeps the same set from being counted twice in one run.
-		if (gmisje.done1 == tru && gmisje.done2 == tru && gmisje.done3 == tru && game_czyzderzenie.zwiekszono == false)
+		if (gmisje.done1 && gmisje.done2 && gmisje.done3 && game_czyzderzenie.zwiekszono == false)
 			PlayerPrefs.SetInt("zestaw", PlayerPrefs.GetInt("zestaw") + 1);
 		
 	}

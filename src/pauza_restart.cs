@@ -29,12 +29,10 @@ public class pauza_restart : MonoBehaviour {
 
 	public void czyrekord()
 	{
-		bool tru = true;
-
-		if (gmisje.staryrecpktzal == tru)
+		if (gmisje.staryrecpktzal)
 			PlayerPrefs.SetInt("recpoints", ((liczpkt.dystans + kasa.gh) * gra_mnoznik.ile));
 
-		if (gmisje.staryrecdistzal == tru)
+		if (gmisje.staryrecdistzal)
 			PlayerPrefs.SetInt("recdistance",liczpkt.dystans);
 		
 		// Added on every restart, so the total grows with each run left this way.
@@ -44,9 +42,8 @@ public class pauza_restart : MonoBehaviour {
 	
 	public void czyallmisjons()
 	{
-		bool tru = true;
 		// Moves to the next mission set only when all three missions of the current set are done.
-		if (gmisje.done1 == tru && gmisje.done2 == tru && gmisje.done3 == tru && game_czyzderzenie.zwiekszono == false)
+		if (gmisje.done1 && gmisje.done2 && gmisje.done3 && game_czyzderzenie.zwiekszono == false)
 			PlayerPrefs.SetInt("zestaw", PlayerPrefs.GetInt("zestaw") + 1);
 		
 	}
