@@ -12,17 +12,17 @@ public class ratebaza : UnityEngine.MonoBehaviour {
         // Shows the prompt only after "zestaw" exceeds 2 and while the player has neither rated
         // nor postponed. An unset key reads as 0, so a fresh install qualifies once "zestaw"
         // reaches 3.
-        if (((int) UnityEngine.PlayerPrefs.GetInt("zestaw")) > 2 && ((int) UnityEngine.PlayerPrefs.GetInt("rated")) == 0 && ((int) UnityEngine.PlayerPrefs.GetInt("ratepotem")) == 0) {
+        if (UnityEngine.PlayerPrefs.GetInt("zestaw") > 2 && UnityEngine.PlayerPrefs.GetInt("rated") == 0 && UnityEngine.PlayerPrefs.GetInt("ratepotem") == 0) {
             this.rate.SetActive(true);
-            ((UnityEngine.Animation) this.rate.GetComponent<UnityEngine.Animation>()).Play("rate_poka");
+            this.rate.GetComponent<UnityEngine.Animation>().Play("rate_poka");
         }
         // A postponed prompt advances its counter once per Start. The check above has already run,
         // so a reset here only takes effect on the next Start.
-        if (((int) UnityEngine.PlayerPrefs.GetInt("rated")) == 0 && ((int) UnityEngine.PlayerPrefs.GetInt("ratepotem")) > 0) {
+        if (UnityEngine.PlayerPrefs.GetInt("rated") == 0 && UnityEngine.PlayerPrefs.GetInt("ratepotem") > 0) {
             UnityEngine.PlayerPrefs.SetInt("ratepotem", (UnityEngine.PlayerPrefs.GetInt("ratepotem") + 1));
             // Starting from 1 (set by the "later" button), the counter reaches 16 after 15 more
             // Starts and is cleared to 0. This makes the prompt eligible again.
-            if (((int) UnityEngine.PlayerPrefs.GetInt("ratepotem")) > 15) {
+            if (UnityEngine.PlayerPrefs.GetInt("ratepotem") > 15) {
                 UnityEngine.PlayerPrefs.SetInt("ratepotem", 0);
             }
         }
@@ -40,7 +40,7 @@ public class rateno : UnityEngine.MonoBehaviour {
     }
     public virtual void OnMouseDown() {
         UnityEngine.PlayerPrefs.SetInt("rated", 1);
-        ((UnityEngine.Animation) this.rate.GetComponent<UnityEngine.Animation>()).Play("rate_schowaj");
+        this.rate.GetComponent<UnityEngine.Animation>().Play("rate_schowaj");
     }
     public virtual void Main() {
     }
@@ -55,7 +55,7 @@ public class ratepotem : UnityEngine.MonoBehaviour {
     }
     public virtual void OnMouseDown() {
         UnityEngine.PlayerPrefs.SetInt("ratepotem", 1);
-        ((UnityEngine.Animation) this.rate.GetComponent<UnityEngine.Animation>()).Play("rate_schowaj");
+        this.rate.GetComponent<UnityEngine.Animation>().Play("rate_schowaj");
     }
     public virtual void Main() {
     }
@@ -72,13 +72,13 @@ public class rateyes : UnityEngine.MonoBehaviour {
         // Saved before any wait, so the prompt stays off even if the app is left while the store
         // opens.
         UnityEngine.PlayerPrefs.SetInt("rated", 1);
-        ((UnityEngine.Animation) this.rate.GetComponent<UnityEngine.Animation>()).Play("rate_thanks");
+        this.rate.GetComponent<UnityEngine.Animation>().Play("rate_thanks");
         // Gives the "rate_thanks" animation 2.5 seconds before the app hands focus to the store.
         yield return new UnityEngine.WaitForSeconds(2.5f);
         UnityEngine.Application.OpenURL("https://play.google.com/store/apps/details?id=com.BrisaFen.RunFastRun");
         // Hides the prompt one second after the store opens, in case the player comes back.
         yield return new UnityEngine.WaitForSeconds(1);
-        ((UnityEngine.Animation) this.rate.GetComponent<UnityEngine.Animation>()).Play("rate_schowaj");
+        this.rate.GetComponent<UnityEngine.Animation>().Play("rate_schowaj");
     }
     public virtual void Main() {
     }
@@ -178,8 +178,8 @@ public class sensi_high : UnityEngine.MonoBehaviour {
     /// </summary>
     public virtual void OnMouseDown() {
         UnityEngine.PlayerPrefs.SetInt("tablet", 1);
-        ((UnityEngine.Renderer) this.slabo.GetComponent<UnityEngine.Renderer>()).material.color = UnityEngine.Color.red;
-        ((UnityEngine.Renderer) this.mocno.GetComponent<UnityEngine.Renderer>()).material.color = UnityEngine.Color.green;
+        this.slabo.GetComponent<UnityEngine.Renderer>().material.color = UnityEngine.Color.red;
+        this.mocno.GetComponent<UnityEngine.Renderer>().material.color = UnityEngine.Color.green;
     }
     public virtual void Main() {
     }
@@ -192,8 +192,8 @@ public class sensi_low : UnityEngine.MonoBehaviour {
     }
     public virtual void OnMouseDown() {
         UnityEngine.PlayerPrefs.SetInt("tablet", 0);
-        ((UnityEngine.Renderer) this.slabo.GetComponent<UnityEngine.Renderer>()).material.color = UnityEngine.Color.green;
-        ((UnityEngine.Renderer) this.mocno.GetComponent<UnityEngine.Renderer>()).material.color = UnityEngine.Color.red;
+        this.slabo.GetComponent<UnityEngine.Renderer>().material.color = UnityEngine.Color.green;
+        this.mocno.GetComponent<UnityEngine.Renderer>().material.color = UnityEngine.Color.red;
     }
     public virtual void Main() {
     }
@@ -215,7 +215,7 @@ public class sklep : UnityEngine.MonoBehaviour {
         // A zero "megaczas" is taken as a first run, and all three durations get their defaults
         // together. Only this one key is checked, so the other two are never defaulted on their
         // own.
-        if (((int) UnityEngine.PlayerPrefs.GetInt("megaczas")) == 0) {
+        if (UnityEngine.PlayerPrefs.GetInt("megaczas") == 0) {
             UnityEngine.PlayerPrefs.SetInt("megaczas", 10);
             UnityEngine.PlayerPrefs.SetInt("dubleczas", 10);
             UnityEngine.PlayerPrefs.SetInt("jetczas", 5);
@@ -240,7 +240,7 @@ public class test : UnityEngine.MonoBehaviour {
     /// Logs each trigger contact, with no other effect.
     /// </summary>
     public virtual void OnTriggerEnter() {
-        UnityEngine.Debug.Log(((object) "kolo"));
+        UnityEngine.Debug.Log("kolo");
     }
     public virtual void Update() {
     }
@@ -274,14 +274,14 @@ public class tut_down : UnityEngine.MonoBehaviour {
     public virtual System.Collections.IEnumerator OnTriggerEnter(UnityEngine.Collider other) {
         // Reacts only to the object tagged "Player", so other colliders passing through are
         // ignored.
-        if (((string) other.gameObject.tag) == "Player") {
+        if (other.gameObject.tag == "Player") {
             // The tutorial flag is raised before the short delay, so it is already set during that
             // 0.1 seconds.
             game_czyzderzenie.tutorial = true;
             yield return new UnityEngine.WaitForSeconds(0.1f);
-            ((UnityEngine.Rigidbody) this.ziom.GetComponent<UnityEngine.Rigidbody>()).constraints = UnityEngine.RigidbodyConstraints.FreezeRotation | UnityEngine.RigidbodyConstraints.FreezePositionX | UnityEngine.RigidbodyConstraints.FreezePositionZ;
+            this.ziom.GetComponent<UnityEngine.Rigidbody>().constraints = UnityEngine.RigidbodyConstraints.FreezeRotation | UnityEngine.RigidbodyConstraints.FreezePositionX | UnityEngine.RigidbodyConstraints.FreezePositionZ;
             this.tut_palec.SetActive(true);
-            ((UnityEngine.Animation) this.tut_palec.GetComponent<UnityEngine.Animation>()).Play("tut_palec_down");
+            this.tut_palec.GetComponent<UnityEngine.Animation>().Play("tut_palec_down");
             yield return new UnityEngine.WaitForSeconds(0.3f);
             // The trigger removes itself after 0.3 seconds so the player cannot enter it a second
             // time.
@@ -299,10 +299,10 @@ public class tut_duble : UnityEngine.MonoBehaviour {
     public tut_duble() {
     }
     public virtual System.Collections.IEnumerator OnTriggerEnter(UnityEngine.Collider other) {
-        if (((string) other.gameObject.tag) == "Player") {
+        if (other.gameObject.tag == "Player") {
             game_czyzderzenie.tutorial = true;
             yield return new UnityEngine.WaitForSeconds(0.1f);
-            ((UnityEngine.Rigidbody) this.ziom.GetComponent<UnityEngine.Rigidbody>()).constraints = UnityEngine.RigidbodyConstraints.FreezeRotation | UnityEngine.RigidbodyConstraints.FreezePositionX | UnityEngine.RigidbodyConstraints.FreezePositionZ;
+            this.ziom.GetComponent<UnityEngine.Rigidbody>().constraints = UnityEngine.RigidbodyConstraints.FreezeRotation | UnityEngine.RigidbodyConstraints.FreezePositionX | UnityEngine.RigidbodyConstraints.FreezePositionZ;
             this.tut_palec.SetActive(true);
             this.tutinfo_duble.SetActive(true);
             yield return new UnityEngine.WaitForSeconds(0.3f);
@@ -320,10 +320,10 @@ public class tut_dublejump : UnityEngine.MonoBehaviour {
     public tut_dublejump() {
     }
     public virtual System.Collections.IEnumerator OnTriggerEnter(UnityEngine.Collider other) {
-        if (((string) other.gameObject.tag) == "Player") {
+        if (other.gameObject.tag == "Player") {
             game_czyzderzenie.tutorial = true;
             yield return new UnityEngine.WaitForSeconds(0.1f);
-            ((UnityEngine.Rigidbody) this.ziom.GetComponent<UnityEngine.Rigidbody>()).constraints = UnityEngine.RigidbodyConstraints.FreezeRotation | UnityEngine.RigidbodyConstraints.FreezePositionX | UnityEngine.RigidbodyConstraints.FreezePositionZ;
+            this.ziom.GetComponent<UnityEngine.Rigidbody>().constraints = UnityEngine.RigidbodyConstraints.FreezeRotation | UnityEngine.RigidbodyConstraints.FreezePositionX | UnityEngine.RigidbodyConstraints.FreezePositionZ;
             this.tut_palec.SetActive(true);
             this.tutinfo_dublejump.SetActive(true);
             // The tutorial stage is saved when the hint appears. A later tutorial Start then skips
@@ -344,10 +344,10 @@ public class tut_jet : UnityEngine.MonoBehaviour {
     public tut_jet() {
     }
     public virtual System.Collections.IEnumerator OnTriggerEnter(UnityEngine.Collider other) {
-        if (((string) other.gameObject.tag) == "Player") {
+        if (other.gameObject.tag == "Player") {
             game_czyzderzenie.tutorial = true;
             yield return new UnityEngine.WaitForSeconds(0.1f);
-            ((UnityEngine.Rigidbody) this.ziom.GetComponent<UnityEngine.Rigidbody>()).constraints = UnityEngine.RigidbodyConstraints.FreezeRotation | UnityEngine.RigidbodyConstraints.FreezePositionX | UnityEngine.RigidbodyConstraints.FreezePositionZ;
+            this.ziom.GetComponent<UnityEngine.Rigidbody>().constraints = UnityEngine.RigidbodyConstraints.FreezeRotation | UnityEngine.RigidbodyConstraints.FreezePositionX | UnityEngine.RigidbodyConstraints.FreezePositionZ;
             this.tut_palec.SetActive(true);
             this.tutinfo_jet.SetActive(true);
             // Stage 8 is above the highest case in tutorial.Start, so from then on no tutorial
@@ -367,12 +367,12 @@ public class tut_jump : UnityEngine.MonoBehaviour {
     public tut_jump() {
     }
     public virtual System.Collections.IEnumerator OnTriggerEnter(UnityEngine.Collider other) {
-        if (((string) other.gameObject.tag) == "Player") {
+        if (other.gameObject.tag == "Player") {
             game_czyzderzenie.tutorial = true;
             yield return new UnityEngine.WaitForSeconds(0.1f);
-            ((UnityEngine.Rigidbody) this.ziom.GetComponent<UnityEngine.Rigidbody>()).constraints = UnityEngine.RigidbodyConstraints.FreezeRotation | UnityEngine.RigidbodyConstraints.FreezePositionX | UnityEngine.RigidbodyConstraints.FreezePositionZ;
+            this.ziom.GetComponent<UnityEngine.Rigidbody>().constraints = UnityEngine.RigidbodyConstraints.FreezeRotation | UnityEngine.RigidbodyConstraints.FreezePositionX | UnityEngine.RigidbodyConstraints.FreezePositionZ;
             this.tut_palec.SetActive(true);
-            ((UnityEngine.Animation) this.tut_palec.GetComponent<UnityEngine.Animation>()).Play("tut_palec_up");
+            this.tut_palec.GetComponent<UnityEngine.Animation>().Play("tut_palec_up");
             yield return new UnityEngine.WaitForSeconds(0.3f);
             UnityEngine.Object.Destroy(this.gameObject);
         }
@@ -387,12 +387,12 @@ public class tut_leftright : UnityEngine.MonoBehaviour {
     public tut_leftright() {
     }
     public virtual System.Collections.IEnumerator OnTriggerEnter(UnityEngine.Collider other) {
-        if (((string) other.gameObject.tag) == "Player") {
+        if (other.gameObject.tag == "Player") {
             game_czyzderzenie.tutorial = true;
             yield return new UnityEngine.WaitForSeconds(0.1f);
-            ((UnityEngine.Rigidbody) this.ziom.GetComponent<UnityEngine.Rigidbody>()).constraints = UnityEngine.RigidbodyConstraints.FreezeRotation | UnityEngine.RigidbodyConstraints.FreezePositionX | UnityEngine.RigidbodyConstraints.FreezePositionZ;
+            this.ziom.GetComponent<UnityEngine.Rigidbody>().constraints = UnityEngine.RigidbodyConstraints.FreezeRotation | UnityEngine.RigidbodyConstraints.FreezePositionX | UnityEngine.RigidbodyConstraints.FreezePositionZ;
             this.tut_palec.SetActive(true);
-            ((UnityEngine.Animation) this.tut_palec.GetComponent<UnityEngine.Animation>()).Play("tut_palec_lewoprawo");
+            this.tut_palec.GetComponent<UnityEngine.Animation>().Play("tut_palec_lewoprawo");
             // Stage 1 means the jump hint is done. On the next load, tutorial.Start re-enables
             // everything from left/right onward.
             UnityEngine.PlayerPrefs.SetInt("tutorial", 1);
@@ -411,7 +411,7 @@ public class tut_leftrightok : UnityEngine.MonoBehaviour {
     public tut_leftrightok() {
     }
     public virtual System.Collections.IEnumerator OnTriggerEnter(UnityEngine.Collider other) {
-        if (((string) other.gameObject.tag) == "Player") {
+        if (other.gameObject.tag == "Player") {
             UnityEngine.PlayerPrefs.SetInt("tutorial", 2);
             yield return new UnityEngine.WaitForSeconds(0.3f);
             UnityEngine.Object.Destroy(this.gameObject);
@@ -428,10 +428,10 @@ public class tut_missions : UnityEngine.MonoBehaviour {
     public tut_missions() {
     }
     public virtual System.Collections.IEnumerator OnTriggerEnter(UnityEngine.Collider other) {
-        if (((string) other.gameObject.tag) == "Player") {
+        if (other.gameObject.tag == "Player") {
             game_czyzderzenie.tutorial = true;
             yield return new UnityEngine.WaitForSeconds(0.1f);
-            ((UnityEngine.Rigidbody) this.ziom.GetComponent<UnityEngine.Rigidbody>()).constraints = UnityEngine.RigidbodyConstraints.FreezeRotation | UnityEngine.RigidbodyConstraints.FreezePositionX | UnityEngine.RigidbodyConstraints.FreezePositionZ;
+            this.ziom.GetComponent<UnityEngine.Rigidbody>().constraints = UnityEngine.RigidbodyConstraints.FreezeRotation | UnityEngine.RigidbodyConstraints.FreezePositionX | UnityEngine.RigidbodyConstraints.FreezePositionZ;
             this.tut_palec.SetActive(true);
             this.tutinfo_missions.SetActive(true);
             UnityEngine.PlayerPrefs.SetInt("tutorial", 6);
@@ -450,10 +450,10 @@ public class tut_money : UnityEngine.MonoBehaviour {
     public tut_money() {
     }
     public virtual System.Collections.IEnumerator OnTriggerEnter(UnityEngine.Collider other) {
-        if (((string) other.gameObject.tag) == "Player") {
+        if (other.gameObject.tag == "Player") {
             game_czyzderzenie.tutorial = true;
             yield return new UnityEngine.WaitForSeconds(0.1f);
-            ((UnityEngine.Rigidbody) this.ziom.GetComponent<UnityEngine.Rigidbody>()).constraints = UnityEngine.RigidbodyConstraints.FreezeRotation | UnityEngine.RigidbodyConstraints.FreezePositionX | UnityEngine.RigidbodyConstraints.FreezePositionZ;
+            this.ziom.GetComponent<UnityEngine.Rigidbody>().constraints = UnityEngine.RigidbodyConstraints.FreezeRotation | UnityEngine.RigidbodyConstraints.FreezePositionX | UnityEngine.RigidbodyConstraints.FreezePositionZ;
             this.tut_palec.SetActive(true);
             this.tutinfo_money.SetActive(true);
             UnityEngine.PlayerPrefs.SetInt("tutorial", 4);
@@ -488,21 +488,21 @@ public class tut_ok : UnityEngine.MonoBehaviour {
     public tut_ok() {
     }
     public virtual void OnMouseDown() {
-        ((UnityEngine.Rigidbody) this.ziom.GetComponent<UnityEngine.Rigidbody>()).constraints = UnityEngine.RigidbodyConstraints.FreezeRotation | UnityEngine.RigidbodyConstraints.FreezePositionX;
+        this.ziom.GetComponent<UnityEngine.Rigidbody>().constraints = UnityEngine.RigidbodyConstraints.FreezeRotation | UnityEngine.RigidbodyConstraints.FreezePositionX;
         this.tutinfo_money.SetActive(false);
         this.tutinfo_duble.SetActive(false);
         this.tutinfo_dublejump.SetActive(false);
         this.tutinfo_missions.SetActive(false);
         this.tutinfo_jet.SetActive(false);
-        ((UnityEngine.GUITexture) this.strzala_up.GetComponent<UnityEngine.GUITexture>()).enabled = false;
-        ((UnityEngine.GUITexture) this.strzala_left.GetComponent<UnityEngine.GUITexture>()).enabled = false;
-        ((UnityEngine.GUITexture) this.strzala_right.GetComponent<UnityEngine.GUITexture>()).enabled = false;
-        ((UnityEngine.GUITexture) this.strzala_down.GetComponent<UnityEngine.GUITexture>()).enabled = false;
-        ((UnityEngine.GUITexture) this.paluch1.GetComponent<UnityEngine.GUITexture>()).enabled = false;
-        ((UnityEngine.GUITexture) this.paluch2.GetComponent<UnityEngine.GUITexture>()).enabled = false;
-        ((UnityEngine.GUIText) this.tutinfo_jump.GetComponent<UnityEngine.GUIText>()).enabled = false;
-        ((UnityEngine.GUIText) this.tutinfo_leftright.GetComponent<UnityEngine.GUIText>()).enabled = false;
-        ((UnityEngine.GUIText) this.tutinfo_down.GetComponent<UnityEngine.GUIText>()).enabled = false;
+        this.strzala_up.GetComponent<UnityEngine.GUITexture>().enabled = false;
+        this.strzala_left.GetComponent<UnityEngine.GUITexture>().enabled = false;
+        this.strzala_right.GetComponent<UnityEngine.GUITexture>().enabled = false;
+        this.strzala_down.GetComponent<UnityEngine.GUITexture>().enabled = false;
+        this.paluch1.GetComponent<UnityEngine.GUITexture>().enabled = false;
+        this.paluch2.GetComponent<UnityEngine.GUITexture>().enabled = false;
+        this.tutinfo_jump.GetComponent<UnityEngine.GUIText>().enabled = false;
+        this.tutinfo_leftright.GetComponent<UnityEngine.GUIText>().enabled = false;
+        this.tutinfo_down.GetComponent<UnityEngine.GUIText>().enabled = false;
         // Cleared only after all hint graphics are hidden.
         game_czyzderzenie.tutorial = false;
         this.tut_palec.SetActive(false);
@@ -621,12 +621,12 @@ public class wykrywaczkamery_dolny : UnityEngine.MonoBehaviour {
     }
     public virtual System.Collections.IEnumerator OnTriggerEnter(UnityEngine.Collider other) {
         // No shake after a hit (biegnie.HasCollided), and only "grunt" or "schody" colliders count.
-        if (((string) other.gameObject.tag) == "grunt" || ((string) other.gameObject.tag) == "schody") if (!biegnie.HasCollided) {
+        if (other.gameObject.tag == "grunt" || other.gameObject.tag == "schody") if (!biegnie.HasCollided) {
             // Above 38.5 gives a strong shake, below 25 a light one, and strictly between 28 and
             // 32 a medium one. Heights from 25 to 28 and from 32 to 38.5 give nothing.
             if (this.gracz.transform.position.y > 38.5f && !wykrywaczkamery.luka) {
                 this.glowa.SetTrigger("k_kamera_mocno");
-                UnityEngine.Debug.Log(((object) "k_kamera_mocno"));
+                UnityEngine.Debug.Log("k_kamera_mocno");
                 // The static flag is shared by all three detectors, so one shake blocks any other
                 // for 2.5 seconds.
                 wykrywaczkamery.luka = true;
@@ -637,14 +637,14 @@ public class wykrywaczkamery_dolny : UnityEngine.MonoBehaviour {
             // contact can therefore give a second shake 2.5 seconds later.
             if (this.gracz.transform.position.y < 25 && !wykrywaczkamery.luka) {
                 this.glowa.SetTrigger("k_kamera_lekko");
-                UnityEngine.Debug.Log(((object) "k_kamera_lekko"));
+                UnityEngine.Debug.Log("k_kamera_lekko");
                 wykrywaczkamery.luka = true;
                 yield return new UnityEngine.WaitForSeconds(2.5f);
                 wykrywaczkamery.luka = false;
             }
             if (this.gracz.transform.position.y < 32) if (!(this.gracz.transform.position.y <= 28) && !wykrywaczkamery.luka) {
                 this.glowa.SetTrigger("k_kamera_srednio");
-                UnityEngine.Debug.Log(((object) "k_kamera_srednio"));
+                UnityEngine.Debug.Log("k_kamera_srednio");
                 wykrywaczkamery.luka = true;
                 yield return new UnityEngine.WaitForSeconds(2.5f);
                 wykrywaczkamery.luka = false;
@@ -665,7 +665,7 @@ public class wykrywaczkamery_gorny : UnityEngine.MonoBehaviour {
     public wykrywaczkamery_gorny() {
     }
     public virtual System.Collections.IEnumerator OnTriggerEnter(UnityEngine.Collider other) {
-        if (((string) other.gameObject.tag) == "grunt" || ((string) other.gameObject.tag) == "schody") if (!biegnie.HasCollided) if (!(this.gracz.transform.position.y <= 38.5f) && !wykrywaczkamery.luka) {
+        if (other.gameObject.tag == "grunt" || other.gameObject.tag == "schody") if (!biegnie.HasCollided) if (!(this.gracz.transform.position.y <= 38.5f) && !wykrywaczkamery.luka) {
             this.glowa.SetTrigger("k_kamera_lekko");
             wykrywaczkamery.luka = true;
             yield return new UnityEngine.WaitForSeconds(2.5f);
@@ -686,17 +686,17 @@ public class wykrywaczkamery_sredni : UnityEngine.MonoBehaviour {
     public wykrywaczkamery_sredni() {
     }
     public virtual System.Collections.IEnumerator OnTriggerEnter(UnityEngine.Collider other) {
-        if (((string) other.gameObject.tag) == "grunt" || ((string) other.gameObject.tag) == "schody") if (!biegnie.HasCollided) {
+        if (other.gameObject.tag == "grunt" || other.gameObject.tag == "schody") if (!biegnie.HasCollided) {
             if (this.gracz.transform.position.y > 38.5f && !wykrywaczkamery.luka) {
                 this.glowa.SetTrigger("k_kamera_srednio");
-                UnityEngine.Debug.Log(((object) "k_kamera_srednio"));
+                UnityEngine.Debug.Log("k_kamera_srednio");
                 wykrywaczkamery.luka = true;
                 yield return new UnityEngine.WaitForSeconds(2.5f);
                 wykrywaczkamery.luka = false;
             }
             if (this.gracz.transform.position.y < 32) if (!(this.gracz.transform.position.y <= 28) && !wykrywaczkamery.luka) {
                 this.glowa.SetTrigger("k_kamera_lekko");
-                UnityEngine.Debug.Log(((object) "k_kamera_lekko"));
+                UnityEngine.Debug.Log("k_kamera_lekko");
                 wykrywaczkamery.luka = true;
                 yield return new UnityEngine.WaitForSeconds(2.5f);
                 wykrywaczkamery.luka = false;
@@ -719,7 +719,7 @@ public class zupa : UnityEngine.MonoBehaviour {
     }
     public virtual void Start() {
         this.siorbejstop = false;
-        ((UnityEngine.Animation) this.gameObject.GetComponent<UnityEngine.Animation>()).Play("reka_zupa");
+        this.gameObject.GetComponent<UnityEngine.Animation>().Play("reka_zupa");
         // The sound loop runs alongside the "reka_zupa" animation, and their timing has to match
         // by hand.
         this.StartCoroutine(this.siorb());
@@ -730,16 +730,16 @@ public class zupa : UnityEngine.MonoBehaviour {
         // pass.
         while (!this.siorbejstop) {
             yield return new UnityEngine.WaitForSeconds(2.7f);
-            ((UnityEngine.AudioSource) this.gameObject.GetComponent<UnityEngine.AudioSource>()).PlayOneShot(this.siorbie);
+            this.gameObject.GetComponent<UnityEngine.AudioSource>().PlayOneShot(this.siorbie);
             yield return new UnityEngine.WaitForSeconds(2.3f);
-            ((UnityEngine.AudioSource) this.gameObject.GetComponent<UnityEngine.AudioSource>()).PlayOneShot(this.lyzka1);
+            this.gameObject.GetComponent<UnityEngine.AudioSource>().PlayOneShot(this.lyzka1);
             // This 0.5-second wait and the 2.7-second wait that follows add up to a 3.2-second gap
             // before the second slurp.
             yield return new UnityEngine.WaitForSeconds(0.5f);
             yield return new UnityEngine.WaitForSeconds(2.7f);
-            ((UnityEngine.AudioSource) this.gameObject.GetComponent<UnityEngine.AudioSource>()).PlayOneShot(this.siorbie);
+            this.gameObject.GetComponent<UnityEngine.AudioSource>().PlayOneShot(this.siorbie);
             yield return new UnityEngine.WaitForSeconds(2.3f);
-            ((UnityEngine.AudioSource) this.gameObject.GetComponent<UnityEngine.AudioSource>()).PlayOneShot(this.lyzka2);
+            this.gameObject.GetComponent<UnityEngine.AudioSource>().PlayOneShot(this.lyzka2);
             yield return new UnityEngine.WaitForSeconds(0.5f);
         }
     }
