@@ -222,12 +222,12 @@ public class sklep : UnityEngine.MonoBehaviour {
         }
         // Waits half a second before writing the labels.
         yield return new UnityEngine.WaitForSeconds(0.5f);
-        ((UnityEngine.TextMesh) this.ilemega.GetComponent(typeof(UnityEngine.TextMesh))).text = Boo.Lang.Runtime.RuntimeServices.op_Addition(UnityEngine.PlayerPrefs.GetInt("megaczas").ToString(), " seconds");
-        ((UnityEngine.TextMesh) this.ileduble.GetComponent(typeof(UnityEngine.TextMesh))).text = Boo.Lang.Runtime.RuntimeServices.op_Addition(UnityEngine.PlayerPrefs.GetInt("dubleczas").ToString(), " seconds");
-        ((UnityEngine.TextMesh) this.ilejet.GetComponent(typeof(UnityEngine.TextMesh))).text = Boo.Lang.Runtime.RuntimeServices.op_Addition(UnityEngine.PlayerPrefs.GetInt("jetczas").ToString(), " seconds");
-        ((UnityEngine.TextMesh) this.kosztmega.GetComponent(typeof(UnityEngine.TextMesh))).text = Boo.Lang.Runtime.RuntimeServices.op_Addition((UnityEngine.PlayerPrefs.GetInt("megaczas") * 13).ToString(), "$");
-        ((UnityEngine.TextMesh) this.kosztduble.GetComponent(typeof(UnityEngine.TextMesh))).text = Boo.Lang.Runtime.RuntimeServices.op_Addition((UnityEngine.PlayerPrefs.GetInt("dubleczas") * 14).ToString(), "$");
-        ((UnityEngine.TextMesh) this.kosztjet.GetComponent(typeof(UnityEngine.TextMesh))).text = Boo.Lang.Runtime.RuntimeServices.op_Addition((UnityEngine.PlayerPrefs.GetInt("jetczas") * 30).ToString(), "$");
+        ((UnityEngine.TextMesh) this.ilemega.GetComponent(typeof(UnityEngine.TextMesh))).text = UnityEngine.PlayerPrefs.GetInt("megaczas").ToString() + " seconds";
+        ((UnityEngine.TextMesh) this.ileduble.GetComponent(typeof(UnityEngine.TextMesh))).text = UnityEngine.PlayerPrefs.GetInt("dubleczas").ToString() + " seconds";
+        ((UnityEngine.TextMesh) this.ilejet.GetComponent(typeof(UnityEngine.TextMesh))).text = UnityEngine.PlayerPrefs.GetInt("jetczas").ToString() + " seconds";
+        ((UnityEngine.TextMesh) this.kosztmega.GetComponent(typeof(UnityEngine.TextMesh))).text = (UnityEngine.PlayerPrefs.GetInt("megaczas") * 13).ToString() + "$";
+        ((UnityEngine.TextMesh) this.kosztduble.GetComponent(typeof(UnityEngine.TextMesh))).text = (UnityEngine.PlayerPrefs.GetInt("dubleczas") * 14).ToString() + "$";
+        ((UnityEngine.TextMesh) this.kosztjet.GetComponent(typeof(UnityEngine.TextMesh))).text = (UnityEngine.PlayerPrefs.GetInt("jetczas") * 30).ToString() + "$";
     }
     public virtual void Main() {
     }
