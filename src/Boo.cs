@@ -93,17 +93,14 @@ public class s_dol : UnityEngine.MonoBehaviour {
     public s_dol() {
     }
     public virtual void Update() {
-        {
-            int i = 0;
-            // Every active touch is checked, so this button works while another finger is held on
-            // a different button.
-            for (; i < UnityEngine.Input.touchCount; ++i) {
-                UnityEngine.Touch touch = UnityEngine.Input.GetTouch(i);
-                // Only the Began phase counts, so holding a finger on the button fires once rather
-                // than every frame.
-                if (touch.phase == UnityEngine.TouchPhase.Began && ((UnityEngine.GUIElement) this.gameObject.GetComponent(typeof(UnityEngine.GUITexture))).HitTest(touch.position)) {
-                    ((control) this.kontrole.GetComponent(typeof(control))).slizg();
-                }
+        // Every active touch is checked, so this button works while another finger is held on
+        // a different button.
+        for (int i = 0; i < UnityEngine.Input.touchCount; ++i) {
+            UnityEngine.Touch touch = UnityEngine.Input.GetTouch(i);
+            // Only the Began phase counts, so holding a finger on the button fires once rather
+            // than every frame.
+            if (touch.phase == UnityEngine.TouchPhase.Began && ((UnityEngine.GUIElement) this.gameObject.GetComponent(typeof(UnityEngine.GUITexture))).HitTest(touch.position)) {
+                ((control) this.kontrole.GetComponent(typeof(control))).slizg();
             }
         }
     }
@@ -116,13 +113,10 @@ public class s_gora : UnityEngine.MonoBehaviour {
     public s_gora() {
     }
     public virtual void Update() {
-        {
-            int i = 0;
-            for (; i < UnityEngine.Input.touchCount; ++i) {
-                UnityEngine.Touch touch = UnityEngine.Input.GetTouch(i);
-                if (touch.phase == UnityEngine.TouchPhase.Began && ((UnityEngine.GUIElement) this.gameObject.GetComponent(typeof(UnityEngine.GUITexture))).HitTest(touch.position)) {
-                    ((control) this.kontrole.GetComponent(typeof(control))).jump();
-                }
+        for (int i = 0; i < UnityEngine.Input.touchCount; ++i) {
+            UnityEngine.Touch touch = UnityEngine.Input.GetTouch(i);
+            if (touch.phase == UnityEngine.TouchPhase.Began && ((UnityEngine.GUIElement) this.gameObject.GetComponent(typeof(UnityEngine.GUITexture))).HitTest(touch.position)) {
+                ((control) this.kontrole.GetComponent(typeof(control))).jump();
             }
         }
     }
@@ -135,13 +129,10 @@ public class s_lewo : UnityEngine.MonoBehaviour {
     public s_lewo() {
     }
     public virtual void Update() {
-        {
-            int i = 0;
-            for (; i < UnityEngine.Input.touchCount; ++i) {
-                UnityEngine.Touch touch = UnityEngine.Input.GetTouch(i);
-                if (touch.phase == UnityEngine.TouchPhase.Began && ((UnityEngine.GUIElement) this.gameObject.GetComponent(typeof(UnityEngine.GUITexture))).HitTest(touch.position)) {
-                    ((control) this.kontrole.GetComponent(typeof(control))).MoveLeft();
-                }
+        for (int i = 0; i < UnityEngine.Input.touchCount; ++i) {
+            UnityEngine.Touch touch = UnityEngine.Input.GetTouch(i);
+            if (touch.phase == UnityEngine.TouchPhase.Began && ((UnityEngine.GUIElement) this.gameObject.GetComponent(typeof(UnityEngine.GUITexture))).HitTest(touch.position)) {
+                ((control) this.kontrole.GetComponent(typeof(control))).MoveLeft();
             }
         }
     }
@@ -154,13 +145,10 @@ public class s_prawo : UnityEngine.MonoBehaviour {
     public s_prawo() {
     }
     public virtual void Update() {
-        {
-            int i = 0;
-            for (; i < UnityEngine.Input.touchCount; ++i) {
-                UnityEngine.Touch touch = UnityEngine.Input.GetTouch(i);
-                if (touch.phase == UnityEngine.TouchPhase.Began && ((UnityEngine.GUIElement) this.gameObject.GetComponent(typeof(UnityEngine.GUITexture))).HitTest(touch.position)) {
-                    ((control) this.kontrole.GetComponent(typeof(control))).dawejprawo();
-                }
+        for (int i = 0; i < UnityEngine.Input.touchCount; ++i) {
+            UnityEngine.Touch touch = UnityEngine.Input.GetTouch(i);
+            if (touch.phase == UnityEngine.TouchPhase.Began && ((UnityEngine.GUIElement) this.gameObject.GetComponent(typeof(UnityEngine.GUITexture))).HitTest(touch.position)) {
+                ((control) this.kontrole.GetComponent(typeof(control))).dawejprawo();
             }
         }
     }

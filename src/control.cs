@@ -259,15 +259,15 @@ public class control : MonoBehaviour
     public virtual void bokglos()
     {
         // The int overload of Range excludes the upper bound, so this picks 1, 2 or 3.
-        System.Int32 zuch = UnityEngine.Random.Range(1, 4);
-        if (zuch == 1) GetComponent<AudioSource>().PlayOneShot(SideHit1); else if (zuch == 2) GetComponent<AudioSource>().PlayOneShot(SideHit2); else if (zuch == 3) GetComponent<AudioSource>().PlayOneShot(SideHit3);
+        int rzut = UnityEngine.Random.Range(1, 4);
+        if (rzut == 1) GetComponent<AudioSource>().PlayOneShot(SideHit1); else if (rzut == 2) GetComponent<AudioSource>().PlayOneShot(SideHit2); else if (rzut == 3) GetComponent<AudioSource>().PlayOneShot(SideHit3);
     }
 
     public virtual void jumpglos()
     {
         // Picks 1 to 8, one value for each jump clip.
-        System.Int32 zuch = UnityEngine.Random.Range(1, 9);
-        if (zuch == 1) GetComponent<AudioSource>().PlayOneShot(sjump1); else if (zuch == 2) GetComponent<AudioSource>().PlayOneShot(sjump2); else if (zuch == 3) GetComponent<AudioSource>().PlayOneShot(sjump3); else if (zuch == 4) GetComponent<AudioSource>().PlayOneShot(sjump4); else if (zuch == 5) GetComponent<AudioSource>().PlayOneShot(sjump5); else if (zuch == 6) GetComponent<AudioSource>().PlayOneShot(sjump6); else if (zuch == 7) GetComponent<AudioSource>().PlayOneShot(sjump7); else if (zuch == 8) GetComponent<AudioSource>().PlayOneShot(sjump8);
+        int rzut = UnityEngine.Random.Range(1, 9);
+        if (rzut == 1) GetComponent<AudioSource>().PlayOneShot(sjump1); else if (rzut == 2) GetComponent<AudioSource>().PlayOneShot(sjump2); else if (rzut == 3) GetComponent<AudioSource>().PlayOneShot(sjump3); else if (rzut == 4) GetComponent<AudioSource>().PlayOneShot(sjump4); else if (rzut == 5) GetComponent<AudioSource>().PlayOneShot(sjump5); else if (rzut == 6) GetComponent<AudioSource>().PlayOneShot(sjump6); else if (rzut == 7) GetComponent<AudioSource>().PlayOneShot(sjump7); else if (rzut == 8) GetComponent<AudioSource>().PlayOneShot(sjump8);
     }
 
     public virtual IEnumerator CheckHighJump()

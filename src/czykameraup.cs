@@ -6,7 +6,7 @@ public class czykameraup : MonoBehaviour
 {
     public UnityEngine.GameObject kameradogory;
 
-    public System.Boolean IsWaiting;
+    public bool IsWaiting;
 
     public virtual void OnTriggerEnter(Collider other)
     {
