@@ -148,7 +148,7 @@ public class s_prawo : UnityEngine.MonoBehaviour {
         for (int i = 0; i < UnityEngine.Input.touchCount; ++i) {
             UnityEngine.Touch touch = UnityEngine.Input.GetTouch(i);
             if (touch.phase == UnityEngine.TouchPhase.Began && ((UnityEngine.GUIElement) this.gameObject.GetComponent(typeof(UnityEngine.GUITexture))).HitTest(touch.position)) {
-                ((control) this.kontrole.GetComponent(typeof(control))).dawejprawo();
+                ((control) this.kontrole.GetComponent(typeof(control))).MoveRight();
             }
         }
     }

@@ -136,13 +136,13 @@ public class control : MonoBehaviour
         }
     }
 
-    public virtual void dawejprawo()
+    public virtual void MoveRight()
     {
         // Same structure as MoveLeft: the bounce applies only when blocked on the right or at lane
         // 20.
         if (!biegnie.HasCollided && !game_czyzderzenie.tutorial) if (!RightObstacleSensor.jestobok && LanePosition < 20)
         {
-            StartCoroutine(dawejprawo2());
+            StartCoroutine(MoveRightRoutine());
             kamerabok.GetComponent<Animation>().Play("kamera_wprawo");
             bokglos();
             LanePosition++;
@@ -157,7 +157,7 @@ public class control : MonoBehaviour
     /// <summary>
     /// Mirror of MoveLeftRoutine: ten steps of 0.2, 2 units to the right.
     /// </summary>
-    public virtual IEnumerator dawejprawo2()
+    public virtual IEnumerator MoveRightRoutine()
     {
         byte Step = 1;
         while (Step < 11)

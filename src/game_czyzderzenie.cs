@@ -40,7 +40,7 @@ public class game_czyzderzenie : MonoBehaviour {
 			return true;
 		if (System.Array.IndexOf(gwiazdkowe, misja) >= 0)
 			return gmisje.gwiazdy >= prog;
-		return (liczpkt.dystans + kasa.gh) * gra_mnoznik.ile >= prog;
+		return (liczpkt.dystans + kasa.zebrane) * gra_mnoznik.ile >= prog;
 	}
 	
 	/// <summary>
@@ -48,11 +48,11 @@ public class game_czyzderzenie : MonoBehaviour {
 	/// </summary>
 	public void ustawreszty () {
 		upmisje();
-		if ((liczpkt.dystans + kasa.gh) * gra_mnoznik.ile > PlayerPrefs.GetInt("recpoints"))
+		if ((liczpkt.dystans + kasa.zebrane) * gra_mnoznik.ile > PlayerPrefs.GetInt("recpoints"))
 			gmisje.staryrecpktzal = true;
 		if (liczpkt.dystans > PlayerPrefs.GetInt("recdistance"))
 			gmisje.staryrecdistzal = true;
-		PlayerPrefs.SetInt("bank", PlayerPrefs.GetInt("bank") + kasa.gh);
+		PlayerPrefs.SetInt("bank", PlayerPrefs.GetInt("bank") + kasa.zebrane);
 	}
 	
 	public void OnTriggerEnter (Collider other) {
@@ -63,7 +63,7 @@ public class game_czyzderzenie : MonoBehaviour {
 			ustawreszty();
 			
 			if (gmisje.staryrecpktzal)
-				PlayerPrefs.SetInt("recpoints", (liczpkt.dystans + kasa.gh) * gra_mnoznik.ile);
+				PlayerPrefs.SetInt("recpoints", (liczpkt.dystans + kasa.zebrane) * gra_mnoznik.ile);
 			if (gmisje.staryrecdistzal)
 				PlayerPrefs.SetInt("recdistance", liczpkt.dystans);
 			PlayerPrefs.SetInt("recdistancetotal", PlayerPrefs.GetInt("recdistancetotal") + liczpkt.dystans);

@@ -38,7 +38,7 @@ public class joy_kamera : MonoBehaviour {
 	/// Returns the last known touch; with no touches the previous value is kept, so delta becomes
 	/// zero.
 	/// </summary>
-	public Vector3 GetClampedMousePosition ()
+	public Vector3 GetTouchPosition ()
 	{
 		if(Input.touchCount == 1)
 			mousePosition = Input.GetTouch(0).position;
@@ -52,7 +52,7 @@ public class joy_kamera : MonoBehaviour {
 	
 	// Update is called once per frame
 	public void Update () {
-		Vector3 delta = GetClampedMousePosition() - lastMousePosition;
+		Vector3 delta = GetTouchPosition() - lastMousePosition;
 		delta = Camera.main.ScreenToViewportPoint(delta);
 		
 		// Position is still clamped below even when movement is blocked, so the stick never leaves
@@ -66,7 +66,7 @@ public class joy_kamera : MonoBehaviour {
 		
 		
 		// Must be sampled after moving, otherwise the same drag would be applied again next frame.
-		lastMousePosition = GetClampedMousePosition ();
+		lastMousePosition = GetTouchPosition ();
 		// Normalised offset runs from -0.5 to 0.5 within the box; phone needs 0.4 (near the edge),
 		// tablet only 0.15.
 		if(!biegnie.HasCollided && !stop && !stop2)
@@ -107,7 +107,7 @@ public class joy_kamera : MonoBehaviour {
 			if(stop == false){
 				stop = true;
 				cos = (control) joypole.GetComponent(typeof(control));
-				cos.dawejprawo();
+				cos.MoveRight();
 			}
 		}
 		
@@ -144,7 +144,7 @@ public class joy_kamera : MonoBehaviour {
 				if(stop == false){
 					stop = true;
 					cos = (control) joypole.GetComponent(typeof(control));
-					cos.dawejprawo();
+					cos.MoveRight();
 				}
 			}
 		}

@@ -9,7 +9,7 @@ using System.Collections.Generic;
 public class kasa : MonoBehaviour {
 	
 	[System.NonSerialized]
-	public static int gh;
+	public static int zebrane;
 	public GameObject ilekasy;
 	public AudioClip kasaaudio;
 	public AudioClip staraudio;
@@ -52,7 +52,7 @@ public class kasa : MonoBehaviour {
 
 	// Use this for initialization
 	public void Start () {
-		gh = 0;
+		zebrane = 0;
 		
 		megaczas = 0;
 		dubleczas = 0;
@@ -74,22 +74,22 @@ public class kasa : MonoBehaviour {
 		{
 			// Double cash doubles both coin (1 to 2) and star (50 to 100) value.
 			if(megajump)
-			gh +=2;
+			zebrane +=2;
 			else
-			gh ++;
+			zebrane ++;
 			Destroy(other.gameObject);
-			ilekasy.GetComponent<GUIText>().text = gh.ToString();
+			ilekasy.GetComponent<GUIText>().text = zebrane.ToString();
 			GetComponent<AudioSource>().PlayOneShot(kasaaudio);
 		}
 		
 		if(other.gameObject.tag == "star")
 		{
 			if(megajump)
-			gh +=100;
+			zebrane +=100;
 			else
-			gh +=50;
+			zebrane +=50;
 			Destroy(other.gameObject);
-			ilekasy.GetComponent<GUIText>().text = gh.ToString();
+			ilekasy.GetComponent<GUIText>().text = zebrane.ToString();
 			GetComponent<AudioSource>().PlayOneShot(staraudio);
 			gmisje.gwiazdy ++;
 		}

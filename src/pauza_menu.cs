@@ -41,7 +41,7 @@ public class pauza_menu : MonoBehaviour {
 	public void czyrekord()
 	{
 		if (gmisje.staryrecpktzal)
-		PlayerPrefs.SetInt("recpoints", ((liczpkt.dystans + kasa.gh) * gra_mnoznik.ile));
+		PlayerPrefs.SetInt("recpoints", ((liczpkt.dystans + kasa.zebrane) * gra_mnoznik.ile));
 
 		if (gmisje.staryrecdistzal)
 		PlayerPrefs.SetInt("recdistance",liczpkt.dystans);

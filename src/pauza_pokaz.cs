@@ -71,7 +71,7 @@ public class pauza_pokaz : MonoBehaviour {
 		{
 			if (gmisje.done1 == false) left1.GetComponent<GUIText>().text = ((PlayerPrefs.GetInt ("2al"))-gmisje.gwiazdy).ToString();
 			// Goes negative once the score passes the threshold, e.g. 500 - 620 = -120.
-			if (gmisje.done3 == false) left3.GetComponent<GUIText>().text = (PlayerPrefs.GetInt ("2cl")-((liczpkt.dystans + kasa.gh)*gra_mnoznik.ile)).ToString();
+			if (gmisje.done3 == false) left3.GetComponent<GUIText>().text = (PlayerPrefs.GetInt ("2cl")-((liczpkt.dystans + kasa.zebrane)*gra_mnoznik.ile)).ToString();
 			
 		}
 
@@ -83,7 +83,7 @@ public class pauza_pokaz : MonoBehaviour {
 
 		if (misj == 4)
 		{
-			if (gmisje.done1 == false) left1.GetComponent<GUIText>().text = (PlayerPrefs.GetInt ("4al")-((liczpkt.dystans + kasa.gh)*gra_mnoznik.ile)).ToString();
+			if (gmisje.done1 == false) left1.GetComponent<GUIText>().text = (PlayerPrefs.GetInt ("4al")-((liczpkt.dystans + kasa.zebrane)*gra_mnoznik.ile)).ToString();
 			
 		}
 
@@ -95,7 +95,7 @@ public class pauza_pokaz : MonoBehaviour {
 
 		if (misj == 6)
 		{
-			if (gmisje.done3 == false) left3.GetComponent<GUIText>().text = (PlayerPrefs.GetInt ("6cl")-((liczpkt.dystans + kasa.gh)*gra_mnoznik.ile)).ToString();
+			if (gmisje.done3 == false) left3.GetComponent<GUIText>().text = (PlayerPrefs.GetInt ("6cl")-((liczpkt.dystans + kasa.zebrane)*gra_mnoznik.ile)).ToString();
 			
 		}
 
@@ -107,7 +107,7 @@ public class pauza_pokaz : MonoBehaviour {
 		
 		if (misj == 8)
 		{
-			if (gmisje.done2 == false) left2.GetComponent<GUIText>().text = (PlayerPrefs.GetInt ("8bl")-((liczpkt.dystans + kasa.gh)*gra_mnoznik.ile)).ToString();
+			if (gmisje.done2 == false) left2.GetComponent<GUIText>().text = (PlayerPrefs.GetInt ("8bl")-((liczpkt.dystans + kasa.zebrane)*gra_mnoznik.ile)).ToString();
 			if (gmisje.done3 == false) left3.GetComponent<GUIText>().text = ((PlayerPrefs.GetInt ("8cl")-gmisje.gwiazdy)).ToString();
 			
 		}
@@ -120,14 +120,14 @@ public class pauza_pokaz : MonoBehaviour {
 
 		if (misj == 11)
 		{
-			if (gmisje.done2 == false) left2.GetComponent<GUIText>().text = (PlayerPrefs.GetInt ("11bl")-((liczpkt.dystans + kasa.gh)*gra_mnoznik.ile)).ToString();
+			if (gmisje.done2 == false) left2.GetComponent<GUIText>().text = (PlayerPrefs.GetInt ("11bl")-((liczpkt.dystans + kasa.zebrane)*gra_mnoznik.ile)).ToString();
 			
 		}
 
 		if (misj == 12)
 		{
 			if (gmisje.done1 == false) left1.GetComponent<GUIText>().text = ((PlayerPrefs.GetInt ("12al"))-gmisje.gwiazdy).ToString();
-			if (gmisje.done3 == false) left3.GetComponent<GUIText>().text = (PlayerPrefs.GetInt ("12cl")-((liczpkt.dystans + kasa.gh)*gra_mnoznik.ile)).ToString();
+			if (gmisje.done3 == false) left3.GetComponent<GUIText>().text = (PlayerPrefs.GetInt ("12cl")-((liczpkt.dystans + kasa.zebrane)*gra_mnoznik.ile)).ToString();
 			
 		}
 
@@ -139,14 +139,14 @@ public class pauza_pokaz : MonoBehaviour {
 
 		if (misj == 14)
 		{
-			if (gmisje.done1 == false) left1.GetComponent<GUIText>().text =( PlayerPrefs.GetInt ("14al")-((liczpkt.dystans + kasa.gh)*gra_mnoznik.ile)).ToString();
+			if (gmisje.done1 == false) left1.GetComponent<GUIText>().text =( PlayerPrefs.GetInt ("14al")-((liczpkt.dystans + kasa.zebrane)*gra_mnoznik.ile)).ToString();
 			
 		}
 
 		if (misj == 15)
 		{
 			if (gmisje.done1 == false) left1.GetComponent<GUIText>().text = ((PlayerPrefs.GetInt ("15al"))-gmisje.gwiazdy).ToString();
-			if (gmisje.done3 == false) left3.GetComponent<GUIText>().text =(PlayerPrefs.GetInt ("15cl")-((liczpkt.dystans + kasa.gh)*gra_mnoznik.ile)).ToString();
+			if (gmisje.done3 == false) left3.GetComponent<GUIText>().text =(PlayerPrefs.GetInt ("15cl")-((liczpkt.dystans + kasa.zebrane)*gra_mnoznik.ile)).ToString();
 			
 		}
 
@@ -157,14 +157,14 @@ public class pauza_pokaz : MonoBehaviour {
 		}
 		if (misj == 17)
 		{
-			if (gmisje.done1 == false) left1.GetComponent<GUIText>().text = (PlayerPrefs.GetInt ("17al")-((liczpkt.dystans + kasa.gh)*gra_mnoznik.ile)).ToString();
+			if (gmisje.done1 == false) left1.GetComponent<GUIText>().text = (PlayerPrefs.GetInt ("17al")-((liczpkt.dystans + kasa.zebrane)*gra_mnoznik.ile)).ToString();
 			
 		}
 
 		if (misj == 18)
 		{
 			if (gmisje.done1 == false) left1.GetComponent<GUIText>().text = ((PlayerPrefs.GetInt ("18al"))-gmisje.gwiazdy).ToString();
-			if (gmisje.done3 == false) left3.GetComponent<GUIText>().text = (PlayerPrefs.GetInt ("18cl")-((liczpkt.dystans + kasa.gh)*gra_mnoznik.ile)).ToString();
+			if (gmisje.done3 == false) left3.GetComponent<GUIText>().text = (PlayerPrefs.GetInt ("18cl")-((liczpkt.dystans + kasa.zebrane)*gra_mnoznik.ile)).ToString();
 			
 		}
 		
@@ -172,7 +172,7 @@ public class pauza_pokaz : MonoBehaviour {
 		{
 			
 			if (gmisje.done1 == false) left1.GetComponent<GUIText>().text = ((PlayerPrefs.GetInt ("20al"))-gmisje.gwiazdy).ToString();
-			if (gmisje.done2 == false) left2.GetComponent<GUIText>().text = (PlayerPrefs.GetInt ("20bl")-((liczpkt.dystans + kasa.gh)*gra_mnoznik.ile)).ToString();
+			if (gmisje.done2 == false) left2.GetComponent<GUIText>().text = (PlayerPrefs.GetInt ("20bl")-((liczpkt.dystans + kasa.zebrane)*gra_mnoznik.ile)).ToString();
 			
 		}
 	}
