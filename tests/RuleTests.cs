@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>The rules, branches and error paths that the jobs rest on, related cases grouped.</summary>
+/// <summary>The rules, branches and error paths that play rests on, related cases grouped.</summary>
 public class RuleTests
 {
 	static Vector3 Runner => Engine.Find("ziom").transform.position;

@@ -1,11 +1,11 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>One test a job of ../shared/jobs.md, started the way a player starts it.</summary>
-public class JobTests
+/// <summary>One test for each thing a player does, started the way a player starts it.</summary>
+public class PlayTests
 {
 	[Fact]
-	public void Job01_MenuStartPlaysIntroMusicAndSoup()
+	public void MenuStartPlaysIntroMusicAndSoup()
 	{
 		string output = Game.Play("wait 2.6");
 		Assert.Contains("kamerabaza animation kamera_intro played", output);
@@ -19,7 +19,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job02_PlayLoadsTheGameAboutThreeSecondsLater()
+	public void PlayLoadsTheGameAboutThreeSecondsLater()
 	{
 		string output = Game.Play("click menu_play; wait 2.9");
 		Assert.Contains("menumusic sound stopped", output);
@@ -33,7 +33,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job03_CreditsScreenAndBack()
+	public void CreditsScreenAndBack()
 	{
 		string output = Game.Play("click menu_credits");
 		Assert.Contains("kamerabaza animation kamera_credits played", output);
@@ -47,7 +47,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job04_RecordsScreenShowsSavedRecords()
+	public void RecordsScreenShowsSavedRecords()
 	{
 		string output = Game.Play("wait 0.1", ("recpoints", 120), ("recdistance", 40), ("recdistancetotal", 900));
 		Assert.Contains("rpoints text 120", output);
@@ -56,7 +56,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job05_FirstLaunchSeedsMissionsAndShowsMultiplier()
+	public void FirstLaunchSeedsMissionsAndShowsMultiplier()
 	{
 		string output = Game.Play("wait 0.1");
 		Assert.Contains("mnoznikile text multiplier: x1", output);
@@ -67,7 +67,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job06_ShopSellsOneMoreSecond()
+	public void ShopSellsOneMoreSecond()
 	{
 		string output = Game.Play("click menu_shop; wait 0.6; click plusmega", ("bank", 200));
 		Assert.Contains("kasanapis text 200$", output);
@@ -83,7 +83,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job07_SensitivityIsSavedAndColoured()
+	public void SensitivityIsSavedAndColoured()
 	{
 		string output = Game.Play("click menu_opcje; click sensi_high");
 		Assert.Contains("kamerabaza animation kamera_opcje played", output);
@@ -96,7 +96,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job08_PrivacyNoticeUntilAccepted()
+	public void PrivacyNoticeUntilAccepted()
 	{
 		string output = Game.Play("wait 5.5");
 		Assert.DoesNotContain("hn shown", output);
@@ -110,7 +110,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job09_RatingPromptFromSetThree()
+	public void RatingPromptFromSetThree()
 	{
 		Assert.DoesNotContain("rate shown", Game.Play("wait 0.1", ("zestaw", 2)));
 		string output = Game.Play("wait 0.1", ("zestaw", 3));
@@ -130,7 +130,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job10_MoreGamesAndQuit()
+	public void MoreGamesAndQuit()
 	{
 		Assert.Contains("url opened https://play.google.com/store/apps/developer?id=", Game.Play("click moregames"));
 		string output = Game.Play("click quit", ("zalogowany", 1));
@@ -141,7 +141,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job11_RunnerSpeedsUpAndCountsDistance()
+	public void RunnerSpeedsUpAndCountsDistance()
 	{
 		string output = Game.Play("load 1; wait 10.1; show ziom; show bieg; wait 2; show wykrywaczkamery");
 		Assert.Contains("velocity (0, 0, 5.1)", output);
@@ -153,7 +153,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job12_TouchButtonsMoveTheRunner()
+	public void TouchButtonsMoveTheRunner()
 	{
 		string output = Game.Play("load 1; click buttons; enter game_czygrunt grunt; touch 350 50");
 		Assert.Contains("strzalki shown", output);
@@ -175,7 +175,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job13_JoystickFiresOneMovePerTouch()
+	public void JoystickFiresOneMovePerTouch()
 	{
 		string output = Game.Play("load 1; touch 600 240; drag 700 240; drag 800 240");
 		Assert.Single(Matches(output, "kamera_wprawo"));
@@ -189,7 +189,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job14_LeavingGroundAndLanding()
+	public void LeavingGroundAndLanding()
 	{
 		string output = Game.Play("load 1; enter ziom dublejump; enter game_czygrunt grunt; touch 600 240; drag 600 300; exit game_czygrunt grunt; wait 2.1");
 		Assert.Contains("koles animator trigger k_skok", output);
@@ -211,7 +211,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job15_StairsCameraAndLandingShake()
+	public void StairsCameraAndLandingShake()
 	{
 		string output = Game.Play("load 1; enter czykameraup schody; exit czykameraup schody");
 		Assert.Contains("kameradogory animation kamerawgore_start played", output);
@@ -222,7 +222,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job16_CoinsStarsAndPowerUps()
+	public void CoinsStarsAndPowerUps()
 	{
 		string output = Game.Play("load 1; enter ziom kasa; enter ziom star; enter ziom megajump; enter ziom kasa");
 		Assert.Contains("gra_mnoznik text x1", output);
@@ -240,7 +240,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job17_CrashShowsEndScreenAndSettlesRun()
+	public void CrashShowsEndScreenAndSettlesRun()
 	{
 		string output = Game.Play("load 1; enter ziom kasa; enter ziom star; wait 1; enter wykrywaczzderze przeszkoda");
 		Assert.Contains("koniec shown", output);
@@ -256,7 +256,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job18_PauseShowsMissionsFreezesAndResumes()
+	public void PauseShowsMissionsFreezesAndResumes()
 	{
 		string output = Game.Play("load 1; click pauza_pokaz; wait 0.2");
 		Assert.Contains("black shown", output);
@@ -277,7 +277,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job19_MissionSetAdvancesOncePerRun()
+	public void MissionSetAdvancesOncePerRun()
 	{
 		Game.Play("load 1; enter ziom star; enter ziom star; enter wykrywaczzderze przeszkoda; click koniec_restart; wait 0.6");
 		Assert.Equal(2, Game.Pref("zestaw"));
@@ -291,7 +291,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job20_TutorialHintFreezesRunnerUntilOk()
+	public void TutorialHintFreezesRunnerUntilOk()
 	{
 		string output = Game.Play("load 1; enter tut_money Player; wait 0.1");
 		Assert.Contains("tut_money shown", output);
@@ -310,7 +310,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job21_DebugScripts()
+	public void DebugScripts()
 	{
 		Assert.Contains("log kolo", Game.Play("load 1; enter test grunt"));
 		Game.More("add test testreset");
